@@ -32,6 +32,7 @@ public class MapTests
     {
         new Database().AddMap<Note>().AddMap<Blank>("");
         Assert.Equal("Note", TableInfo.FromPoco(typeof(Note)).TableName);
+        Assert.Equal("Note", TableInfo.FromPoco(typeof(NoteBase)).TableName);
         Assert.Equal("Blank", TableInfo.FromPoco(typeof(Blank)).TableName);
         Assert.Empty(TableInfo.FromPoco(typeof(Note)).IgnoreColumns);
     }

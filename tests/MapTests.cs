@@ -32,7 +32,7 @@ public class MapTests
     {
         new Database().AddMap<Note>().AddMap<Blank>("");
         Assert.Equal("Note", TableInfo.FromPoco(typeof(Note)).TableName);
-        Assert.Equal("Note", TableInfo.FromPoco(typeof(NoteBase)).TableName);
+        Assert.Equal("NoteBase", TableInfo.FromPoco(typeof(NoteBase)).TableName);
         Assert.Equal("Blank", TableInfo.FromPoco(typeof(Blank)).TableName);
         Assert.Empty(TableInfo.FromPoco(typeof(Note)).IgnoreColumns);
     }
@@ -42,7 +42,7 @@ public class MapTests
     {
         new Database().AddMap<Line>("Lines").AddMap<Line>();
         Assert.Equal("Line", TableInfo.FromPoco(typeof(Line)).TableName);
-        Assert.Equal("Line", TableInfo.FromPoco(typeof(LineBase)).TableName);
+        Assert.Equal("LineBase", TableInfo.FromPoco(typeof(LineBase)).TableName);
     }
 
     [Fact]
